@@ -3,6 +3,7 @@ namespace ShortKeeper
     using System.Windows;
     using System.Windows.Controls;
     using System.IO;
+    using System.Linq;
 
     /// <summary>
     /// Dummy Basisklasse für einen Makrobefehl
@@ -119,6 +120,26 @@ namespace ShortKeeper
                     writer.WriteLine();
                 }
             }
+        }
+
+        /// <summary>
+        /// The fifteen commands in the order the commands list shows them; ListNo is the position.
+        /// </summary>
+        public static readonly Command[] AllCommands =
+        {
+            new Command_0 { ListNo = 0 }, new Command_1 { ListNo = 1 }, new Command_2 { ListNo = 2 },
+            new Command_3 { ListNo = 3 }, new Command_4 { ListNo = 4 }, new Command_5 { ListNo = 5 },
+            new Command_6 { ListNo = 6 }, new Command_7 { ListNo = 7 }, new Command_8 { ListNo = 8 },
+            new Command_9 { ListNo = 9 }, new Command_10 { ListNo = 10 }, new Command_11 { ListNo = 11 },
+            new Command_12 { ListNo = 12 }, new Command_13 { ListNo = 13 }, new Command_14 { ListNo = 14 }
+        };
+
+        /// <summary>
+        /// The command a shortcut names by its CommandNo.
+        /// </summary>
+        public static Command ByPermaID(int PermaID)
+        {
+            return AllCommands.First(c => c.PermaID == PermaID);
         }
 
         /// <summary>

@@ -463,6 +463,12 @@ namespace ShortKeeper.Properties {
             }
         }
         
+        public static string strDlgDateTime_Help {
+            get {
+                return ResourceManager.GetString("strDlgDateTime_Help", resourceCulture);
+            }
+        }
+        
         public static string strDlgMouseCoord_Error {
             get {
                 return ResourceManager.GetString("strDlgMouseCoord_Error", resourceCulture);
@@ -478,6 +484,12 @@ namespace ShortKeeper.Properties {
         public static string strDlgMouseCoord_Title {
             get {
                 return ResourceManager.GetString("strDlgMouseCoord_Title", resourceCulture);
+            }
+        }
+        
+        public static string strDlgMoveShortcuts_Help {
+            get {
+                return ResourceManager.GetString("strDlgMoveShortcuts_Help", resourceCulture);
             }
         }
         
