@@ -83,5 +83,34 @@ namespace ShortKeeper.Tests
             Assert.True(AhkEngine.Stop());
             Assert.False(AhkEngine.IsRunning);
         }
+
+        [Fact]
+        public void FilesThatCannotBeWrittenAreReportedThroughTaskIO()
+        {
+            // A folder in the file's place makes the write fail.
+            Directory.CreateDirectory(FileConst.Folder);
+            foreach (string Path in new[] { FileConst.ShortcutsXml, FileConst.ProcessorScript })
+            {
+                File.Delete(Path);
+                Directory.CreateDirectory(Path);
+            }
+            try
+            {
+                TaskIO.Reset();
+                Assert.False(ShortcutsFile.Save(Sample()));
+                Assert.Equal(TaskIO.E.XmlFile, TaskIO.Error);
+                Assert.NotEqual("", TaskIO.SysError);
+
+                TaskIO.Reset();
+                Assert.False(AhkEngine.WriteScript(Sample()));
+                Assert.Equal(TaskIO.E.AhkFile, TaskIO.Error);
+                Assert.NotEqual("", TaskIO.SysError);
+            }
+            finally
+            {
+                Directory.Delete(FileConst.ShortcutsXml);
+                Directory.Delete(FileConst.ProcessorScript);
+            }
+        }
     }
 }
