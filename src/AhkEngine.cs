@@ -72,7 +72,7 @@ namespace ShortKeeper
         {
             try
             {
-                Directory.CreateDirectory(Path.GetDirectoryName(FileConst.ProcessorScript));
+                Directory.CreateDirectory(FileConst.Folder);
                 // AutoHotkey v1 reads non-ASCII text right only with a byte order mark.
                 using (var writer = new StreamWriter(FileConst.ProcessorScript, false, new UTF8Encoding(true)))
                 {
