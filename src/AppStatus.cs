@@ -166,14 +166,12 @@ namespace ShortKeeper
             AnimationOpacity.Duration = new Duration(TimeSpan.FromMilliseconds(400));
             AnimationOpacity.From = 0.9;
             AnimationOpacity.To = 0.2;
-            MessageAreaRTB.BeginAnimation(UIElement.OpacityProperty, AnimationOpacity);
-
-            InlineExpression.Set(MessageArea, strToShow);
-
-            // The second BeginAnimation replaces the first on the same property, so the fade-down
-            // is cut short by the fade-up.
-            AnimationOpacity.From = 0.2;
-            AnimationOpacity.To = 0.9;
+            // The text is swapped and faded up only when the fade-down has ended.
+            AnimationOpacity.Completed += delegate
+            {
+                InlineExpression.Set(MessageArea, strToShow);
+                MessageAreaRTB.BeginAnimation(UIElement.OpacityProperty, new DoubleAnimation(0.2, 0.9, AnimationOpacity.Duration));
+            };
             MessageAreaRTB.BeginAnimation(UIElement.OpacityProperty, AnimationOpacity);
         }
     }

@@ -79,7 +79,7 @@ namespace ShortKeeper
         /// <summary>
         /// Index 0 is ep_GetFromClipboard, flagged by Command_6 and Command_13. It saves the whole
         /// clipboard, copies the selection with Ctrl+C, waits up to 2 seconds, trims it, turns CRLF
-        /// into LF, then restores the old clipboard.
+        /// into LF, then restores the old clipboard, as it does when nothing was copied.
         /// </summary>
         private static string[] GlobalFunction =
         {
@@ -91,6 +91,7 @@ namespace ShortKeeper
             + "  ClipWait, 2" + System.Environment.NewLine
             + "  if ErrorLevel" + System.Environment.NewLine
             + "  {" + System.Environment.NewLine
+            + "      Clipboard := ClipSaved" + System.Environment.NewLine
             + "      MsgBox % \""
             + Properties.Resources.strCommand_Function_SetClipboard
             + "\"" + System.Environment.NewLine

@@ -17,16 +17,17 @@ namespace ShortKeeper
             // An empty entry produces no code.
             if (Param == string.Empty) return string.Empty;
 
-            // The whole address is lower-cased, path and query included.
-            Param = Param.ToLower();
-            // Backticks are doubled first so the backticks added for % are not doubled again.
+            // Backticks are doubled first so the backticks added for % , ; are not doubled again.
             Param = Param.Replace("`", "``");
             Param = Param.Replace("%", "`%");
+            Param = Param.Replace(",", "`,");
+            Param = Param.Replace(";", "`;");
             int count = Param.Length;
             int countHttp = (count > 7 ? 7 : count);
             int countHttps = (count > 8 ? 8 : count);
-            if (Param.Substring(0, countHttp) != "http://".Substring(0, countHttp)
-             && Param.Substring(0, countHttps) != "https://".Substring(0, countHttps))
+            // Only the scheme is compared without regard to case; path and query keep theirs.
+            if (Param.Substring(0, countHttp).ToLower() != "http://".Substring(0, countHttp)
+             && Param.Substring(0, countHttps).ToLower() != "https://".Substring(0, countHttps))
             {
                 return "run http://" + Param;
             }

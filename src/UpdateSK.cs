@@ -1,8 +1,10 @@
 using System;
 using System.ComponentModel;
 using System.Diagnostics;
+using System.IO;
 using System.Net;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
 using System.Text.RegularExpressions;
@@ -22,6 +24,57 @@ namespace ShortKeeper
         //local
         static WebClient WebDownload;
         static string NewExtractorFileName;
+
+        [DllImport("wintrust.dll", CharSet = CharSet.Unicode)]
+        static extern int WinVerifyTrust(IntPtr hWnd, [MarshalAs(UnmanagedType.LPStruct)] Guid Action, ref WinTrustData Data);
+
+        [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Unicode)]
+        struct WinTrustFileInfo
+        {
+            public int cbStruct;
+            public string pcwszFilePath;
+            public IntPtr hFile;
+            public IntPtr pgKnownSubject;
+        }
+
+        [StructLayout(LayoutKind.Sequential)]
+        struct WinTrustData
+        {
+            public int cbStruct;
+            public IntPtr pPolicyCallbackData;
+            public IntPtr pSIPClientData;
+            public int dwUIChoice;
+            public int fdwRevocationChecks;
+            public int dwUnionChoice;
+            public IntPtr pFile;
+            public int dwStateAction;
+            public IntPtr hWVTStateData;
+            public IntPtr pwszURLReference;
+            public int dwProvFlags;
+            public int dwUIContext;
+            public IntPtr pSignatureSettings;
+        }
+
+        /// <summary>
+        /// Checks the file's own Authenticode signature, so a file altered after signing fails.
+        /// </summary>
+        static bool FileSignatureValid(string FileName)
+        {
+            var FileInfo = new WinTrustFileInfo { cbStruct = Marshal.SizeOf<WinTrustFileInfo>(), pcwszFilePath = Path.GetFullPath(FileName) };
+            IntPtr pFile = Marshal.AllocHGlobal(FileInfo.cbStruct);
+            try
+            {
+                Marshal.StructureToPtr(FileInfo, pFile, false);
+                // No user interface (2), a file (1), generic Authenticode policy.
+                var Data = new WinTrustData { cbStruct = Marshal.SizeOf<WinTrustData>(), dwUIChoice = 2, dwUnionChoice = 1, pFile = pFile };
+                return WinVerifyTrust(IntPtr.Zero, new Guid("00AAC56B-CD44-11d0-8CC2-00C04FC295EE"), ref Data) == 0;
+            }
+            finally
+            {
+                Marshal.DestroyStructure<WinTrustFileInfo>(pFile);
+                Marshal.FreeHGlobal(pFile);
+            }
+        }
 
         public static void CheckVersion()
         {
@@ -144,9 +197,9 @@ namespace ShortKeeper
                 chain.ChainPolicy.RevocationFlag = X509RevocationFlag.ExcludeRoot;
                 chain.ChainPolicy.ApplicationPolicy.Add(new Oid("1.3.6.1.5.5.7.3.3"));
                 
-                // Both checks are required: the chain must build and the subject must contain that
-                // organisation name.
-                if (chain.Build(cert2) == false || cert2.SubjectName.Name.Contains("Dralavex Industries Inc") == false)
+                // All checks are required: the file's signature must match its contents, the chain
+                // must build and the subject must contain that organisation name.
+                if (FileSignatureValid(NewExtractorFileName) == false || chain.Build(cert2) == false || cert2.SubjectName.Name.Contains("Dralavex Industries Inc") == false)
                 {
                     MessageBox.Show(Properties.Resources.strDownloadExtractorError4, "ShortKeeper Update");
                     mw.UpdateButton.Visibility = Visibility.Visible;

@@ -267,7 +267,7 @@ namespace ShortKeeper
             {
                 
                 //If there is a Key char defined in a no Keystroke then flag an error.
-                if (Hotkey.Substring(4, 1) != " ")
+                if (Hotkey.Length > 4 && Hotkey.Substring(4, 1) != " ")
                 {
                     HotkeyCharError = Properties.Resources.strEditError1;
                 }
@@ -282,7 +282,7 @@ namespace ShortKeeper
                 // The hotkey of the entry being edited is not reported as its own collision.
                 if (s.Hotkey == Hotkey)
                 {
-                    if (No != s.No)
+                    if (OldNo != s.No)
                     {
                         HotkeyCharError = Properties.Resources.strEditError2 + " " + s.No.ToString() + ".";
                         return;

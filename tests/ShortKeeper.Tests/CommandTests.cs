@@ -25,7 +25,7 @@ namespace ShortKeeper.Tests
         {
             Assert.Equal("", new Command_0().CreateCode("a note"));
             Assert.Equal("MsgBox, a b", new Command_1().CreateCode("MsgBox, a\u00A0b"));
-            Assert.Equal("run http://example.com/a`%20b", new Command_2().CreateCode("Example.com/a%20b"));
+            Assert.Equal("run http://Example.com/a`%20b", new Command_2().CreateCode("Example.com/a%20b"));
             Assert.Equal("Run explorer \"C:\\a`,b`;c\"", new Command_3().CreateCode(@"C:\a,b;c"));
 
             string Notepad = new Command_4().CreateCode(@"C:\x`y.txt");
@@ -66,8 +66,9 @@ namespace ShortKeeper.Tests
         [Fact]
         public void WebAddressGetsHttpOnlyWhenItHasNone()
         {
-            Assert.Equal("run http://x.org", new Command_2().CreateCode("http://X.org"));
-            Assert.Equal("run https://x.org", new Command_2().CreateCode("HTTPS://x.org"));
+            Assert.Equal("run http://X.org", new Command_2().CreateCode("http://X.org"));
+            Assert.Equal("run HTTPS://x.org/Q?a=B", new Command_2().CreateCode("HTTPS://x.org/Q?a=B"));
+            Assert.Equal("run http://x.org/?a=1`,2 `;b", new Command_2().CreateCode("x.org/?a=1,2 ;b"));
         }
 
         [Fact]
@@ -88,6 +89,7 @@ namespace ShortKeeper.Tests
             new Command_13().CreateCode("2");
             string Printed = PrintedFunctions();
             Assert.StartsWith("ep_GetFromClipboard()" + NL + "{" + NL, Printed);
+            Assert.Contains("  {" + NL + "      Clipboard := ClipSaved" + NL, Printed);
             Assert.Single(Regex.Matches(Printed, @"ep_GetFromClipboard\(\)"));
             Assert.Equal("", PrintedFunctions());
         }

@@ -29,6 +29,8 @@ namespace ShortKeeper.Tests
             Editor.Alt = false;
             Editor.HotkeyChar = "k";
             Assert.Equal(Resources.strEditError1, Editor.HotkeyCharError);
+            Editor.HotkeyChar = "";
+            Assert.Equal("", Editor.HotkeyCharError);
 
             Editor.Ctrl = true;
             Editor.HotkeyChar = "a";
@@ -44,6 +46,11 @@ namespace ShortKeeper.Tests
             Assert.True(Editor.Alt && Editor.Win && !Editor.Ctrl && !Editor.Shift);
             Assert.Equal("F5", Editor.HotkeyChar);
             Assert.Equal("", Editor.HotkeyCharError);
+            Editor.No = 5;
+            Editor.Alt = false;
+            Editor.Alt = true;
+            Assert.Equal("", Editor.HotkeyCharError);
+            Editor.No = 4;
 
             var Copy = new Shortcut();
             Editor.SetHotkeysOf(Copy);
