@@ -79,7 +79,7 @@ namespace ShortKeeper
         /// <summary>
         /// Index 0 is ep_GetFromClipboard, flagged by Command_6 and Command_13. It saves the whole
         /// clipboard, copies the selection with Ctrl+C, waits up to 2 seconds, trims it, turns CRLF
-        /// into LF, then restores the old clipboard, as it does when nothing was copied.
+        /// into LF, then restores the old clipboard. When nothing was copied it restores it at once.
         /// </summary>
         private static string[] GlobalFunction =
         {

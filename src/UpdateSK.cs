@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Diagnostics;
-using System.IO;
 using System.Net;
 using System.Reflection;
 using System.Runtime.InteropServices;
@@ -60,7 +59,7 @@ namespace ShortKeeper
         /// </summary>
         static bool FileSignatureValid(string FileName)
         {
-            var FileInfo = new WinTrustFileInfo { cbStruct = Marshal.SizeOf<WinTrustFileInfo>(), pcwszFilePath = Path.GetFullPath(FileName) };
+            var FileInfo = new WinTrustFileInfo { cbStruct = Marshal.SizeOf<WinTrustFileInfo>(), pcwszFilePath = FileName };
             IntPtr pFile = Marshal.AllocHGlobal(FileInfo.cbStruct);
             try
             {
