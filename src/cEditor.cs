@@ -33,7 +33,7 @@ namespace ShortKeeper
                 
                 if (bCheckHotkeyError)
                 {
-                    CheckEpError();
+                    CheckNoError();
                 }
                 else
                 {
@@ -164,7 +164,7 @@ namespace ShortKeeper
         string _Param;
         public string Param
         {
-            get { return _Param; ; }
+            get { return _Param; }
             set
             {
                 if (_Param != value)
@@ -178,7 +178,7 @@ namespace ShortKeeper
         string _Options;
         public string Options
         {
-            get { return _Options; ; }
+            get { return _Options; }
             set
             {
                 if (_Options != value)
@@ -291,7 +291,7 @@ namespace ShortKeeper
             }
         }
         
-        void CheckEpError()
+        void CheckNoError()
         {
             if (_No.HasValue == false)
             {
@@ -305,9 +305,9 @@ namespace ShortKeeper
             // with itself.
             if (_No == OldNo) return;
             
-            foreach (Shortcut epi in Shortcuts)
+            foreach (Shortcut s in Shortcuts)
             {
-                if (epi.No == _No && epi.No == _No)
+                if (s.No == _No)
                 {
                     NoError = Properties.Resources.strEditError4;
                     return;
@@ -362,7 +362,7 @@ namespace ShortKeeper
             
             No = _Shortcut.No;
             
-            // Remembered so keeping this number passes CheckEpError.
+            // Remembered so keeping this number passes CheckNoError.
             OldNo = No;
             
             Hotkey = _Shortcut.Hotkey;
@@ -405,7 +405,7 @@ namespace ShortKeeper
         
             // The stored hotkey must have at least five characters here, or the indexing above
             // throws.
-            HotkeyChar = Hotkey.Substring(4, Hotkey.Length - 4);
+            HotkeyChar = Hotkey.Substring(4);
 
             bCheckHotkeyError = true;
         }
