@@ -178,7 +178,7 @@ namespace ShortKeeper
             int iErrLineNo;
             
             // Without a line number the raw error text is returned unchanged.
-            if (!(Int32.TryParse(str, out iErrLineNo)))
+            if (!Int32.TryParse(str, out iErrLineNo))
             {
                 return sRedirectedError;
             }
@@ -193,11 +193,9 @@ namespace ShortKeeper
                 if (arrLines[i].Length < 7) continue;
                 if (arrLines[i].Substring(0, 4) != "ep_f") continue;
                 
-                strEpNo = Regex.Match((arrLines[i].Substring(4, arrLines[i].Length - 4)), @"^\d+(?=\(\))").Value;
+                strEpNo = Regex.Match(arrLines[i].Substring(4), @"^\d+(?=\(\))").Value;
                 
-                int n;
-                
-                if (int.TryParse(strEpNo, out n) == false) continue;
+                if (int.TryParse(strEpNo, out _) == false) continue;
 
                 bFoundEp = true;
                 break;
@@ -210,7 +208,7 @@ namespace ShortKeeper
                 
             // Line within the shortcut counts from the marker: a marker at index 10 and error line
             // 15 give line 3.
-            return "Error with shortcut " + strEpNo + ", line " + (iErrLineNo - i - 2) + "." + Environment.NewLine + Environment.NewLine + sRedirectedError.Substring(iOffs, sRedirectedError.Length - iOffs);
+            return "Error with shortcut " + strEpNo + ", line " + (iErrLineNo - i - 2) + "." + Environment.NewLine + Environment.NewLine + sRedirectedError.Substring(iOffs);
         }
     }
 }

@@ -86,7 +86,7 @@ namespace ShortKeeper
                 AhkHotkey += "#";
             }
 
-            string Key = Hotkey.Substring(4, iHotkey-4);
+            string Key = Hotkey.Substring(4);
 
             // Without a modifier no AHK line is produced, so the shortcut gets no hotkey.
             if (LiteralHotkey != "")
