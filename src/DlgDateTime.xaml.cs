@@ -91,8 +91,7 @@ namespace ShortKeeper
             if (this.listOfFormats.SelectedItem != null)
             {
                 // Every item in the list is a DateFormat, so the cast yields a value.
-                DateFormat dTD = this.listOfFormats.SelectedItem as DateFormat;
-                this.strDateFormat = dTD.Format;
+                this.strDateFormat = ((DateFormat)this.listOfFormats.SelectedItem).Format;
             }
 
             this.DialogResult = true;

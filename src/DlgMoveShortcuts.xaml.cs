@@ -76,9 +76,7 @@ namespace ShortKeeper
         private void txtFirst_TextChanged(object sender, System.Windows.Controls.TextChangedEventArgs e)
         {
             // iFirst.
-            int k;
-            bool b = int.TryParse(this.txtFirst.Text, out k);
-            this.iFirst = k;
+            int.TryParse(this.txtFirst.Text, out this.iFirst);
 
             // Controls.
             SetFirstError();
@@ -93,9 +91,7 @@ namespace ShortKeeper
         private void txtLast_TextChanged(object sender, System.Windows.Controls.TextChangedEventArgs e)
         {
             // iLast.
-            int k;
-            bool b = int.TryParse(this.txtLast.Text, out k);
-            this.iLast = k;
+            int.TryParse(this.txtLast.Text, out this.iLast);
 
             // Controls.
             SetLastError();
@@ -107,9 +103,7 @@ namespace ShortKeeper
         private void txtMoveto_TextChanged(object sender, System.Windows.Controls.TextChangedEventArgs e)
         {
             // iMoveto.
-            int k;
-            bool b = int.TryParse(this.txtMoveto.Text, out k);
-            this.iMoveto = k;
+            int.TryParse(this.txtMoveto.Text, out this.iMoveto);
 
             // Controls.
             SetMovetoError();
@@ -189,7 +183,7 @@ namespace ShortKeeper
                     }
 
                     // Sets the next shortcut.
-                    if ((i = i + 1) == this.Shortcuts.Count)
+                    if (++i == this.Shortcuts.Count)
                     {
                         break;
                     }
