@@ -15,12 +15,12 @@ namespace ShortKeeper
         static TextBlock StatusText;
         static GroupBox SavedGroup;
 
-        public static void Init(Button _NewButton, Button _SaveButton, Button _CancelButton, TextBlock _TextStatus, GroupBox _SavedGroup)
+        public static void Init(Button _NewButton, Button _SaveButton, Button _CancelButton, TextBlock _StatusText, GroupBox _SavedGroup)
         {
             NewButton = _NewButton;
             SaveButton = _SaveButton;
             CancelButton = _CancelButton;
-            StatusText = _TextStatus;
+            StatusText = _StatusText;
             SavedGroup = _SavedGroup;
             StatusText.Text = "";
         }
